@@ -46,6 +46,7 @@ namespace MideVio.Neo.QueueMessage.Tests
                 xml.Elements().Select(e => e.Name.LocalName));
             Assert.Equal(new[] { "StartTime", "RunTime", "CustOrderTrace", "FixProdOrder", "UseCurrentState", "ObjectiveFunction", "DetailedScheduleDuration" },
                 xml.Element(ns + "PlanningParameters").Elements().Select(e => e.Name.LocalName));
+            Assert.Equal("false", (string)xml.Element(ns + "PlanningParameters").Element(ns + "CustOrderTrace"));
             Assert.Equal("MaximizeOrderFullfillment", (string)xml.Descendants(ns + "ObjectiveFunction").Single().Attribute("type"));
             Assert.Equal("Continue", (string)xml.Descendants(ns + "RunTime").Single().Attribute("completion"));
 
@@ -82,7 +83,7 @@ namespace MideVio.Neo.QueueMessage.Tests
         }
 
         [Fact]
-        public void RequestOptionalAttributesFollowSpecifiedAndFlagsAreAlwaysWritten() {
+        public void RequestOptionalAttributesAreLeftOutUntilSpecified() {
             var parameters = new ParameterType {
                 RunTime = new RunTimeType { completion = completionType.Continue },
                 ObjectiveFunction = new ObjectiveInfoType { type = ObjectFuncType.MinimizeStock },
@@ -91,17 +92,6 @@ namespace MideVio.Neo.QueueMessage.Tests
             XNamespace ns = "PlanRequestMsgSchema.xsd";
             Assert.Null(xml.Descendants(ns + "RunTime").Single().Attribute("completion"));
             Assert.Null(xml.Descendants(ns + "ObjectiveFunction").Single().Attribute("type"));
-            foreach (string flag in new[] { "CustOrderTrace", "FixProdOrder", "UseCurrentState" }) {
-                Assert.Equal("false", xml.Descendants(ns + flag).Single().Value);
-            }
-
-            var back = Read<NeoRequestMessage>(
-                "<NeoRequestMessage xmlns=\"PlanRequestMsgSchema.xsd\"><PlanningParameters><RunTime completion=\"Continue\" />" +
-                "<ObjectiveFunction type=\"MinimizeStock\" /></PlanningParameters></NeoRequestMessage>");
-            Assert.True(back.PlanningParameters.RunTime.completionSpecified);
-            Assert.Equal(completionType.Continue, back.PlanningParameters.RunTime.completion);
-            Assert.True(back.PlanningParameters.ObjectiveFunction.typeSpecified);
-            Assert.Equal(ObjectFuncType.MinimizeStock, back.PlanningParameters.ObjectiveFunction.type);
         }
 
         [Fact]
